@@ -173,6 +173,9 @@ namespace orma_db_converter.Tests
 			}
 		}
 
+		/// <summary>
+		/// Открывает подключение к базе данных без пула
+		/// </summary>
 		private static NpgsqlConnection Open(string dbName)
 		{
 			NpgsqlConnection connection = new NpgsqlConnection(
@@ -181,6 +184,9 @@ namespace orma_db_converter.Tests
 			return connection;
 		}
 
+		/// <summary>
+		/// Выполняет команду SQL в базе данных
+		/// </summary>
 		private static void Exec(string dbName, string sql)
 		{
 			using (NpgsqlConnection connection = Open(dbName))
@@ -190,6 +196,9 @@ namespace orma_db_converter.Tests
 			}
 		}
 
+		/// <summary>
+		/// Возвращает первое значение результата запроса
+		/// </summary>
 		private static object Scalar(string dbName, string sql)
 		{
 			using (NpgsqlConnection connection = Open(dbName))

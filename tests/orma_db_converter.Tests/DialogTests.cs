@@ -55,6 +55,9 @@ namespace orma_db_converter.Tests
 			}
 		}
 
+		/// <summary>
+		/// Находит элемент управления формы по имени
+		/// </summary>
 		private static T Find<T>(Form form, string name) where T : Control
 		{
 			return (T)form.Controls.Find(name, true)[0];

@@ -10,11 +10,10 @@ namespace orma_db_converter
 	public partial class MainForm : Form
 	{
 		/// <summary>
-		/// Only the constructor is shown. InitializeComponent must run first because it creates
+		/// InitializeComponent must run first because it creates
 		/// every control that the following lines use.
 		/// </summary>
 		public MainForm()
-			: base()
 		{
 			InitializeComponent();
             // This overrides the designer's title with one that ends in the assembly version cut

@@ -913,7 +913,6 @@ namespace orma_db_converter
 						sfd.CreatePrompt = false;
 						sfd.OverwritePrompt = true;
 						sfd.CheckPathExists = true;
-						sfd.CheckFileExists = false;
 						sfd.AddExtension = true;
 						sfd.DefaultExt = "log";
 						sfd.Filter = "Log files (*.log)|*.log";

@@ -951,7 +951,7 @@ namespace orma_db_converter
 					DbType dbType = PgUtil.CheckExistsDb(authForm.dbAuthData);
 					// Only the Ur03v2 bit is required. The update is refused when that database is
 					// absent, whatever else exists.
-					if ((dbType & DbType.Ur03v2) == 0)
+					if ((dbType & DbType.Ur03v2) == DbType.None)
 					{
 						MessageBox.Show(this, "Многопользовательская версия базы данных УР-03 не найдена.",
 							"Внимание", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -12,7 +12,6 @@ namespace orma_db_converter
 		public DbAuthData dbAuthData;
 
 		public DbAuthForm()
-			: base()
 		{
 			InitializeComponent();
 		}

@@ -10,7 +10,6 @@ namespace orma_db_converter
 		/// <param name="enabledDb">базы данных, доступные для выбора</param>
 		/// <param name="checkedDb">базы данных, выбранные изначально</param>
 		public SelectDbForm(DbType enabledDb, DbType checkedDb)
-			: base()
 		{
 			InitializeComponent();
 			// Доступны для выбора только указанные базы данных
